@@ -1,0 +1,6 @@
+public interface IRevertible
+{
+		void Save ();
+		void Revert ();
+		void Restore ();
+}
