@@ -82,6 +82,7 @@ public class CrackTile : BaseTrigger, IRevertible
 						return;
 				triggerEnabled = (bool)_data [0];
 				meshRenderer.enabled = (bool)_data [1];
+				crackParticles.SetActive (!meshRenderer.enabled);
 		}
 #endregion
 	

@@ -7,7 +7,7 @@ public class LevelLogic : MonoBehaviour
 		public bool OptimizedCracks;
 		private List<IRevertible> revertibles = new ();
 
-		private void Awake ()
+		void Awake ()
 		{
 				instance = this;
 		}

@@ -43,7 +43,7 @@ public class MonoBehaviour
 
 		public T GetComponent<T> ()
 		{
-				return components.OfType<T> ().FirstOrDefault ();
+				return components.OfType<T> ().First ();
 		}
 
 		public void SendMessage (string methodName, params object[] args)

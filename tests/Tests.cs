@@ -27,9 +27,8 @@ public class CrackTileTests
 				crack.Save ();
 				Level.Step (crack);
 				crack.Revert ();
-				particles.SetActive (false);
-				Level.Step (crack);
-				Assert.True (particles.activeSelf);
+				Assert.False (particles.activeSelf);
+				Assert.False (Level.Step (crack));
 				crack.Restore ();
 				Assert.False (particles.activeSelf);
 				Assert.False (Level.Step (crack));
